@@ -132,6 +132,7 @@ namespace VideoBroadcasterNamespace
             try
             {
                 Uri NetMeshUri = new Uri((meshAddress + networkid));
+                if (!NetPeerTcpBinding.IsPnrpAvailable) { channel = PeerMesh.Join(NetMeshUri, meshPassword + networkpwd, this); return; }
                 NetPeerTcpBinding PeerTcpBinding = new NetPeerTcpBinding();
                 // Peers are found through PNRP, so no resolver service has to be configured.
                 PeerTcpBinding.Resolver.Mode = System.ServiceModel.PeerResolvers.PeerResolverMode.Pnrp;
@@ -349,7 +350,7 @@ namespace VideoBroadcasterNamespace
             {
                 MemoryStream ms = new MemoryStream();
                 pictureBox1.Image.Save(ms, ImageFormat.Jpeg);
-                Byte[] data = ms.GetBuffer();
+                Byte[] data = ms.ToArray();
 
                 channel.ShareVideo(data);
             }
