@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -125,6 +126,28 @@ namespace VideoBroadcasterTests
             Assert.True(Find<Button>(form, "stopbroadcastbutton").Visible);
             Assert.False(Find<Button>(form, "startbroadcastbutton").Visible);
             form.StopBroadcast();
+        }
+
+        [Fact]
+        public void StartBroadcastWithoutAMicrophoneStopsOnTheWindowsThread()
+        {
+            VideoBroadcaster form = Start("nomicrophone");
+            Button start = Find<Button>(form, "startbroadcastbutton");
+            List<int> threads = new List<int>();
+            start.VisibleChanged += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
+            Voice.WaveInRecorder.Missing = true;
+            try
+            {
+                start.PerformClick();
+                Assert.True(Pump(() => start.Visible));
+            }
+            finally
+            {
+                Voice.WaveInRecorder.Missing = false;
+            }
+
+            int windowsThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            Assert.Equal(new[] { windowsThread, windowsThread }, threads);
         }
 
         [Fact]

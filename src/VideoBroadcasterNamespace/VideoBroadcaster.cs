@@ -111,7 +111,8 @@ namespace VideoBroadcasterNamespace
         {
             // During a Windows shutdown there is no prompt, so the closing form cannot hold up the
             // shutdown.
-            if (!System.Environment.HasShutdownStarted) {
+            FormClosingEventArgs closing = e as FormClosingEventArgs;
+            if (closing == null || closing.CloseReason != CloseReason.WindowsShutDown) {
                 if (MessageBox.Show("Do you want to close the Mermaid Webcam Broadcaster?", "Close Mermaid Webcam Broadcaster", MessageBoxButtons.YesNo) == DialogResult.No) {
                     e.Cancel = true;
                 }
@@ -120,6 +121,11 @@ namespace VideoBroadcasterNamespace
                     // To force to kill all jthreads
                     Environment.Exit(0);
                 }
+            }
+            else {
+                // The ad thread is a foreground thread, so the process is ended here too.
+                StopBroadcast();
+                Environment.Exit(0);
             }
         }
 
@@ -218,10 +224,11 @@ namespace VideoBroadcasterNamespace
         {
             while (true)
             {
+                TextReader textReader = null;
                 try
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(UserAdXML));
-                    TextReader textReader = new StreamReader(@"userads.xml");
+                    textReader = new StreamReader(@"userads.xml");
                     XmlReaderSettings readerSettings = new XmlReaderSettings();
                     // With DTD processing prohibited, a document containing a DTD throws and the
                     // pass is skipped.
@@ -241,6 +248,7 @@ namespace VideoBroadcasterNamespace
                         Thread.Sleep(300000);
                     }
                 } catch (Exception) { }
+                finally { if (textReader != null) textReader.Close(); }
                 Thread.Sleep(60000);
             }
         }
@@ -273,11 +281,14 @@ namespace VideoBroadcasterNamespace
                 WaveFormat fmt = new WaveFormat(44100, 16, 2);
                 // Here we indicate that we will use the deafult sound input
                 m_Recorder = new WaveInRecorder(-1, fmt, 16384, 3, new BufferDoneEventHandler(Voice_Out));
+                // A stop that came before the recorder was open could not release it, so stop again.
+                if (!broadcasting) this.BeginInvoke(new MethodInvoker(StopBroadcast));
             }
             catch (Exception )
             {
-                // If the microphone cannot be opened, the whole broadcast stops, video included.
-                StopBroadcast();
+                // If the microphone cannot be opened, the whole broadcast stops, video included,
+                // on the UI thread that owns the controls and the timer.
+                this.BeginInvoke(new MethodInvoker(StopBroadcast));
             }
         }
 

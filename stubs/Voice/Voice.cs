@@ -38,8 +38,15 @@ namespace Voice
         Thread thread;
         volatile bool finished = false;
 
+        /// <summary>
+        /// A test sets this to stand for a machine whose sound input cannot be opened.
+        /// </summary>
+        public static bool Missing = false;
+
         public WaveInRecorder(int device, WaveFormat format, int bufferSize, int bufferCount, BufferDoneEventHandler doneProc)
         {
+            if (Missing)
+                throw new InvalidOperationException("No sound input device can be opened.");
             this.format = format;
             this.bufferSize = bufferSize;
             this.doneProc = doneProc;
