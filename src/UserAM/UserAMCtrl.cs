@@ -13,7 +13,7 @@ namespace UserAM
             InitializeComponent();
         }
 
-        public void UserControl1Help3(string text)
+        public void ShowUserAd(string text)
         {
             adlabel.Text = text;
         }

@@ -211,7 +211,7 @@ namespace VideoBroadcasterNamespace
         public void ThreadedSynchroMesh(object o)
         {
             String text = (String)o;
-            userAMCtrl1.UserControl1Help3(text);
+            userAMCtrl1.ShowUserAd(text);
         }
 
         /// <summary>
