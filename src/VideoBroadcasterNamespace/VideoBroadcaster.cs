@@ -137,7 +137,7 @@ namespace VideoBroadcasterNamespace
         {
             try
             {
-                Uri NetMeshUri = new Uri((meshAddress + networkid));
+                Uri NetMeshUri = new Uri(meshAddress + networkid);
                 if (!NetPeerTcpBinding.IsPnrpAvailable) { channel = PeerMesh.Join(NetMeshUri, meshPassword + networkpwd, this); return; }
                 NetPeerTcpBinding PeerTcpBinding = new NetPeerTcpBinding();
                 // Peers are found through PNRP, so no resolver service has to be configured.
@@ -202,10 +202,7 @@ namespace VideoBroadcasterNamespace
         /// </summary>
         public void SynchroMesh(string userid, string text) 
         {
-            adInvoker t = ThreadedSynchroMesh;
-            object[] args = new object[1];
-            args[0] = text;
-            this.BeginInvoke(t, args);
+            this.BeginInvoke(new adInvoker(ThreadedSynchroMesh), text);
         }
 
         public void ThreadedSynchroMesh(object o)
@@ -240,8 +237,7 @@ namespace VideoBroadcasterNamespace
                     for (int x = 0; x < userAdXML.items.Count; x++)
                     {
                         UserAdItem itm = (UserAdItem)userAdXML.items[x];
-                        string filePath = itm.htmlpath;
-                        string userAdText = System.IO.File.ReadAllText(filePath);
+                        string userAdText = System.IO.File.ReadAllText(itm.htmlpath);
 
                         channel.SynchroMesh(userid, userAdText);
 
@@ -361,9 +357,7 @@ namespace VideoBroadcasterNamespace
             {
                 MemoryStream ms = new MemoryStream();
                 pictureBox1.Image.Save(ms, ImageFormat.Jpeg);
-                Byte[] data = ms.ToArray();
-
-                channel.ShareVideo(data);
+                channel.ShareVideo(ms.ToArray());
             }
         }
 
